@@ -52,8 +52,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-
-		public Transform transform => gameObject.transform;
 	}
 
 	public class Transform : Component
